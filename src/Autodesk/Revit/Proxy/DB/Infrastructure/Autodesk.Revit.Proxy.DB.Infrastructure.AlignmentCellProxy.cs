@@ -1,0 +1,117 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace Autodesk.Revit.Proxy.DB.Infrastructure;
+
+internal class AlignmentCellProxy : IDisposable
+{
+	protected readonly global::Autodesk.Revit.WeakPointerHolder m_wpRefObject;
+
+	protected unsafe global::AlignmentCell* m_pOwnedObject;
+
+	private void ReleaseOnDispose()
+	{
+		ReleaseUnmanagedResources(disposing: true);
+		GC.SuppressFinalize(this);
+	}
+
+	private void ReleaseOnFinalize()
+	{
+		ReleaseUnmanagedResources(disposing: false);
+	}
+
+	/// <summary>
+	/// Releases only the owned object; Dispose drops the weak link. Clearing the field makes
+	/// repeated calls do nothing.
+	/// </summary>
+	internal virtual unsafe void ReleaseUnmanagedResources([MarshalAs(UnmanagedType.U1)] bool disposing)
+	{
+		global::AlignmentCell* ptr;
+		if (m_pOwnedObject != null)
+		{
+			if (disposing)
+			{
+				ptr = m_pOwnedObject;
+				global::Module1.ffm(ptr);
+				global::Module1.fcs((void*)ptr);
+			}
+			else if (global::Module1.ffo() != null)
+			{
+				global::DiscardedObjectsHospice* pHospice = global::Module1.fct(global::Module1.ffo());
+				global::AlignmentCell* pObject = m_pOwnedObject;
+				global::Module1.ere(pHospice, pObject);
+			}
+			else if (global::Module1.ffn())
+			{
+				ptr = m_pOwnedObject;
+				if (ptr != null)
+				{
+					global::Module1.ffm(ptr);
+					global::Module1.fcs((void*)ptr);
+				}
+			}
+			m_pOwnedObject = null;
+		}
+	}
+
+	/// <summary>
+	/// Returns whether or not api object(s) associated with this instance is (are) valid.
+	/// </summary>
+	public unsafe bool IsValidObject
+	{
+		[return: MarshalAs(UnmanagedType.U1)]
+		get
+		{
+			bool result = ((m_pOwnedObject != null) || m_wpRefObject.isValid());
+			GC.KeepAlive(this);
+			return result;
+		}
+	}
+
+	protected unsafe global::AlignmentCell* getValidObject()
+	{
+		global::AlignmentCell* pObject = m_pOwnedObject;
+		if (pObject == null)
+		{
+			pObject = m_wpRefObject.getValidPtr();
+		}
+		if (pObject == null)
+		{
+			string text = "Cannot access disposed object of type AlignmentCell.";
+			throw new global::Autodesk.Revit.Proxy.Exceptions.InvalidObjectExceptionProxy(new global::Autodesk.Revit.Proxy.Exceptions.FunctionIdProxy("F:\\Ship_4_0\\2027_px64\\Source\\Infrastructure\\InfrastructureDBAPI\\gensrc\\APIAlignmentCellProxy.cpp", 142, "Autodesk::Revit::Proxy::DB::Infrastructure::AlignmentCellProxy::getValidObject"), text);
+		}
+		// Keeps this proxy reachable until the pointer is taken, so its finalizer cannot release
+		// the owned object mid-call.
+		GC.KeepAlive(this);
+		return pObject;
+	}
+
+	internal unsafe global::AlignmentCell* getNativeObjectAsAlignmentCell()
+	{
+		return getValidObject();
+	}
+
+	protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+	{
+		if (disposing)
+		{
+			try
+			{
+				ReleaseOnDispose();
+			}
+			finally
+			{
+				m_wpRefObject.Dispose();
+			}
+			return;
+		}
+		ReleaseUnmanagedResources(disposing: false);
+	}
+
+	public void Dispose()
+	{
+		Dispose(disposing: true);
+		GC.SuppressFinalize(this);
+		GC.KeepAlive(this);
+	}
+}

@@ -1,0 +1,117 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace Autodesk.Revit.Proxy.DB.Infrastructure;
+
+internal class AlignmentServiceDataProxy : IDisposable
+{
+	protected readonly global::Autodesk.Revit.AlignmentServiceDataWeakPointer m_wpRefObject;
+
+	protected unsafe global::AlignmentServiceData* m_pOwnedObject;
+
+	private void ReleaseOnDispose()
+	{
+		ReleaseUnmanagedResources(disposing: true);
+		GC.SuppressFinalize(this);
+	}
+
+	private void ReleaseOnFinalize()
+	{
+		ReleaseUnmanagedResources(disposing: false);
+	}
+
+	/// <summary>
+	/// Only the owned object is released here; Dispose disposes the weak link separately. The field
+	/// ends null, so a second call does nothing.
+	/// </summary>
+	internal virtual unsafe void ReleaseUnmanagedResources([MarshalAs(UnmanagedType.U1)] bool disposing)
+	{
+		global::AlignmentServiceData* ptr;
+		if (m_pOwnedObject != null)
+		{
+			if (disposing)
+			{
+				ptr = m_pOwnedObject;
+				global::Module1.fdb(ptr);
+				global::Module1.delete(ptr, 176uL);
+			}
+			else if (global::Module1.ffo() != null)
+			{
+				global::DiscardedObjectsHospice* pHospice = global::Module1.fct(global::Module1.ffo());
+				global::AlignmentServiceData* pObject = m_pOwnedObject;
+				global::Module1.erj(pHospice, pObject);
+			}
+			else if (global::Module1.ffn())
+			{
+				ptr = m_pOwnedObject;
+				if (ptr != null)
+				{
+					global::Module1.fdb(ptr);
+					global::Module1.delete(ptr, 176uL);
+				}
+			}
+			m_pOwnedObject = null;
+		}
+	}
+
+	/// <summary>
+	/// Returns whether or not api object(s) associated with this instance is (are) valid.
+	/// </summary>
+	public unsafe bool IsValidObject
+	{
+		[return: MarshalAs(UnmanagedType.U1)]
+		get
+		{
+			bool result = ((m_pOwnedObject != null) || m_wpRefObject.isValid());
+			GC.KeepAlive(this);
+			return result;
+		}
+	}
+
+	protected unsafe global::AlignmentServiceData* getValidObject()
+	{
+		global::AlignmentServiceData* pObject = m_pOwnedObject;
+		// An owned object wins over the weak link; the exception is thrown only when neither gives
+		// a pointer.
+		if (pObject == null)
+		{
+			pObject = m_wpRefObject.getValidPtr();
+		}
+		if (pObject == null)
+		{
+			string text = "Cannot access disposed object of type AlignmentServiceData.";
+			throw new global::Autodesk.Revit.Proxy.Exceptions.InvalidObjectExceptionProxy(new global::Autodesk.Revit.Proxy.Exceptions.FunctionIdProxy("F:\\Ship_4_0\\2027_px64\\Source\\Infrastructure\\InfrastructureDBAPI\\gensrc\\APIAlignmentServiceDataProxy.cpp", 452, "Autodesk::Revit::Proxy::DB::Infrastructure::AlignmentServiceDataProxy::getValidObject"), text);
+		}
+		GC.KeepAlive(this);
+		return pObject;
+	}
+
+	internal unsafe global::AlignmentServiceData* getNativeObjectAsAlignmentServiceData()
+	{
+		return getValidObject();
+	}
+
+	protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+	{
+		if (disposing)
+		{
+			try
+			{
+				ReleaseOnDispose();
+			}
+			finally
+			{
+				m_wpRefObject.Dispose();
+			}
+			return;
+		}
+		ReleaseUnmanagedResources(disposing: false);
+	}
+
+	public void Dispose()
+	{
+		Dispose(disposing: true);
+		GC.SuppressFinalize(this);
+		GC.KeepAlive(this);
+	}
+}

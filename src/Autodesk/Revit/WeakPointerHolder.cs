@@ -1,0 +1,56 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace Autodesk.Revit;
+
+internal class WeakPointerHolder : IDisposable
+{
+	private unsafe AlignmentCellHandle* m_weakPtr;
+
+	private void ReleaseOnDispose()
+	{
+		deleteWeakPointer();
+	}
+
+	private void ReleaseOnFinalize()
+	{
+		deleteWeakPointer();
+	}
+
+	/// <summary>
+	/// Clears the field in a finally block, so a failing release still leaves the holder empty and
+	/// later calls do nothing.
+	/// </summary>
+	private unsafe void deleteWeakPointer()
+	{
+		try
+		{
+			AlignmentCellHandle* ptr = m_weakPtr;
+			if (ptr != null)
+			{
+				Module1.etv(ptr, 1u);
+			}
+		}
+		finally
+		{
+			m_weakPtr = null;
+		}
+	}
+
+	protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+	{
+		if (disposing)
+		{
+			deleteWeakPointer();
+			return;
+		}
+		deleteWeakPointer();
+	}
+
+	public void Dispose()
+	{
+		Dispose(disposing: true);
+		GC.SuppressFinalize(this);
+		GC.KeepAlive(this);
+	}
+}
