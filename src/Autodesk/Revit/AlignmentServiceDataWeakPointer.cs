@@ -75,6 +75,14 @@ internal class AlignmentServiceDataWeakPointer : IDisposable
 		return result;
 	}
 
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal unsafe bool isValid()
+	{
+		bool result = Module1.fdk((ProxyLink*)m_weakPtr) != null;
+		GC.KeepAlive(this);
+		return result;
+	}
+
 	private unsafe void deleteWeakPointer()
 	{
 		try

@@ -17,6 +17,23 @@ internal class WeakPointerHolder : IDisposable
 		deleteWeakPointer();
 	}
 
+	internal unsafe AlignmentCell* getValidPtr()
+	{
+		Module1.validateManagedInstance(m_weakPtr);
+		AlignmentCell* result = (AlignmentCell*)Module1.fdk((ProxyLink*)m_weakPtr);
+		Module1.validateNativeInstance(result);
+		GC.KeepAlive(this);
+		return result;
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal unsafe bool isValid()
+	{
+		bool result = Module1.fdk((ProxyLink*)m_weakPtr) != null;
+		GC.KeepAlive(this);
+		return result;
+	}
+
 	/// <summary>
 	/// Clears the field in a finally block, so a failing release still leaves the holder empty and
 	/// later calls do nothing.
