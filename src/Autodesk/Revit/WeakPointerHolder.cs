@@ -7,6 +7,11 @@ internal class WeakPointerHolder : IDisposable
 {
 	private unsafe AlignmentCellHandle* m_weakPtr;
 
+	internal unsafe WeakPointerHolder()
+	{
+		m_weakPtr = null;
+	}
+
 	private void ReleaseOnDispose()
 	{
 		deleteWeakPointer();
@@ -15,6 +20,49 @@ internal class WeakPointerHolder : IDisposable
 	private void ReleaseOnFinalize()
 	{
 		deleteWeakPointer();
+	}
+
+	/// <summary>
+	/// Drops any previous link first. A null pObject still gets a link with no target; a null
+	/// allocation leaves m_weakPtr null.
+	/// </summary>
+	internal unsafe void assign(AlignmentCell* pObject)
+	{
+		deleteWeakPointer();
+		AlignmentCellHandle* ptr = (AlignmentCellHandle*)Module1.@new(8uL);
+		bool flag = false;
+		AlignmentCellHandle* ptr2;
+		try
+		{
+			if (ptr != null)
+			{
+				ReferenceableClass* pClass;
+				if (pObject != null)
+				{
+					pClass = Module1.fdn((ReferenceableClass*)pObject);
+				}
+				else
+				{
+					pClass = null;
+				}
+				Module1.fdo((ProxyLink*)ptr, pClass);
+				ptr2 = ptr;
+				flag = true;
+			}
+			else
+			{
+				ptr2 = null;
+				flag = true;
+			}
+		}
+		finally
+		{
+			if (!flag)
+			{
+				Module1.delete(ptr, 8uL);
+			}
+		}
+		m_weakPtr = ptr2;
 	}
 
 	internal unsafe AlignmentCell* getValidPtr()

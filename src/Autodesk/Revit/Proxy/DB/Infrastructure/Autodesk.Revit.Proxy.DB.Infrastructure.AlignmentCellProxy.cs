@@ -9,6 +9,22 @@ internal class AlignmentCellProxy : IDisposable
 
 	protected unsafe global::AlignmentCell* m_pOwnedObject;
 
+	/// <summary>
+	/// An owned object is released with the proxy; any other is only followed through the weak link.
+	/// </summary>
+	internal unsafe AlignmentCellProxy(global::AlignmentCell* pObject, [MarshalAs(UnmanagedType.U1)] bool ownsObject)
+	{
+		m_wpRefObject = new global::Autodesk.Revit.WeakPointerHolder();
+		if (ownsObject)
+		{
+			m_pOwnedObject = pObject;
+		}
+		else
+		{
+			m_wpRefObject.assign(pObject);
+		}
+	}
+
 	private void ReleaseOnDispose()
 	{
 		ReleaseUnmanagedResources(disposing: true);

@@ -9,6 +9,22 @@ internal class AlignmentServiceDataProxy : IDisposable
 
 	protected unsafe global::AlignmentServiceData* m_pOwnedObject;
 
+	/// <summary>
+	/// An owned object is released with the proxy; any other is only followed through the weak link.
+	/// </summary>
+	internal unsafe AlignmentServiceDataProxy(global::AlignmentServiceData* pObject, [MarshalAs(UnmanagedType.U1)] bool ownsObject)
+	{
+		m_wpRefObject = new global::Autodesk.Revit.AlignmentServiceDataWeakPointer();
+		if (ownsObject)
+		{
+			m_pOwnedObject = pObject;
+		}
+		else
+		{
+			m_wpRefObject.assign(pObject);
+		}
+	}
+
 	private void ReleaseOnDispose()
 	{
 		ReleaseUnmanagedResources(disposing: true);
