@@ -1,4 +1,5 @@
 using System;
+using System.Runtime.CompilerServices;
 using Autodesk.Revit.Proxy.DB.Infrastructure;
 using Autodesk.Revit.Proxy.Exceptions;
 
@@ -30,6 +31,20 @@ internal static unsafe class Program
 		Console.WriteLine($"after the linked proxy's Dispose: owned valid {ownedCell.IsValidObject}, object 0x{(nint)ownedCell.getNativeObjectAsAlignmentCell():x}");
 		ownedCell.Dispose();
 		Report("owned cell", () => { ownedCell.getNativeObjectAsAlignmentCell(); });
+
+		Module1.ApplicationRuns = true;
+		var dropped = (AlignmentServiceData*)Module1.@new((ulong)sizeof(AlignmentServiceData));
+		Drop(dropped);
+		GC.Collect();
+		GC.WaitForPendingFinalizers();
+		Console.WriteLine($"owned service data dropped without Dispose: in the application's hospice {Module1.Discarded.ContainsKey((nint)dropped)}");
+		Module1.EmptyHospice();
+	}
+
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	private static void Drop(AlignmentServiceData* data)
+	{
+		new AlignmentServiceDataProxy(data, true);
 	}
 
 	private static void Report(string name, Action reach)

@@ -109,6 +109,11 @@ internal class AlignmentServiceDataWeakPointer : IDisposable
 		deleteWeakPointer();
 	}
 
+	~AlignmentServiceDataWeakPointer()
+	{
+		Dispose(disposing: false);
+	}
+
 	public void Dispose()
 	{
 		Dispose(disposing: true);

@@ -112,6 +112,11 @@ internal class WeakPointerHolder : IDisposable
 		deleteWeakPointer();
 	}
 
+	~WeakPointerHolder()
+	{
+		Dispose(disposing: false);
+	}
+
 	public void Dispose()
 	{
 		Dispose(disposing: true);

@@ -124,6 +124,11 @@ internal class AlignmentCellProxy : IDisposable
 		ReleaseUnmanagedResources(disposing: false);
 	}
 
+	~AlignmentCellProxy()
+	{
+		Dispose(disposing: false);
+	}
+
 	public void Dispose()
 	{
 		Dispose(disposing: true);

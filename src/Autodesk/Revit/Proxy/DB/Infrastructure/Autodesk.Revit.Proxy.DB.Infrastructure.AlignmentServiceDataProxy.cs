@@ -124,6 +124,11 @@ internal class AlignmentServiceDataProxy : IDisposable
 		ReleaseUnmanagedResources(disposing: false);
 	}
 
+	~AlignmentServiceDataProxy()
+	{
+		Dispose(disposing: false);
+	}
+
 	public void Dispose()
 	{
 		Dispose(disposing: true);
