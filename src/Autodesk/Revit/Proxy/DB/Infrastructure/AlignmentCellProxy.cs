@@ -1,3 +1,4 @@
+using Autodesk.Revit.Proxy.Exceptions;
 using System;
 using System.Runtime.InteropServices;
 
@@ -5,16 +6,16 @@ namespace Autodesk.Revit.Proxy.DB.Infrastructure;
 
 internal class AlignmentCellProxy : IDisposable
 {
-	protected readonly global::Autodesk.Revit.WeakPointerHolder m_wpRefObject;
+	protected readonly WeakPointerHolder m_wpRefObject;
 
-	protected unsafe global::AlignmentCell* m_pOwnedObject;
+	protected unsafe AlignmentCell* m_pOwnedObject;
 
 	/// <summary>
 	/// An owned object is released with the proxy; any other is only followed through the weak link.
 	/// </summary>
-	internal unsafe AlignmentCellProxy(global::AlignmentCell* pObject, [MarshalAs(UnmanagedType.U1)] bool ownsObject)
+	internal unsafe AlignmentCellProxy(AlignmentCell* pObject, [MarshalAs(UnmanagedType.U1)] bool ownsObject)
 	{
-		m_wpRefObject = new global::Autodesk.Revit.WeakPointerHolder();
+		m_wpRefObject = new WeakPointerHolder();
 		if (ownsObject)
 		{
 			m_pOwnedObject = pObject;
@@ -42,28 +43,28 @@ internal class AlignmentCellProxy : IDisposable
 	/// </summary>
 	internal virtual unsafe void ReleaseUnmanagedResources([MarshalAs(UnmanagedType.U1)] bool disposing)
 	{
-		global::AlignmentCell* ptr;
+		AlignmentCell* ptr;
 		if (m_pOwnedObject != null)
 		{
 			if (disposing)
 			{
 				ptr = m_pOwnedObject;
-				global::Module1.ffm(ptr);
-				global::Module1.fcs((void*)ptr);
+				Module1.ffm(ptr);
+				Module1.fcs((void*)ptr);
 			}
-			else if (global::Module1.ffo() != null)
+			else if (Module1.ffo() != null)
 			{
-				global::DiscardedObjectsHospice* pHospice = global::Module1.fct(global::Module1.ffo());
-				global::AlignmentCell* pObject = m_pOwnedObject;
-				global::Module1.ere(pHospice, pObject);
+				DiscardedObjectsHospice* pHospice = Module1.fct(Module1.ffo());
+				AlignmentCell* pObject = m_pOwnedObject;
+				Module1.ere(pHospice, pObject);
 			}
-			else if (global::Module1.ffn())
+			else if (Module1.ffn())
 			{
 				ptr = m_pOwnedObject;
 				if (ptr != null)
 				{
-					global::Module1.ffm(ptr);
-					global::Module1.fcs((void*)ptr);
+					Module1.ffm(ptr);
+					Module1.fcs((void*)ptr);
 				}
 			}
 			m_pOwnedObject = null;
@@ -84,9 +85,9 @@ internal class AlignmentCellProxy : IDisposable
 		}
 	}
 
-	protected unsafe global::AlignmentCell* getValidObject()
+	protected unsafe AlignmentCell* getValidObject()
 	{
-		global::AlignmentCell* pObject = m_pOwnedObject;
+		AlignmentCell* pObject = m_pOwnedObject;
 		if (pObject == null)
 		{
 			pObject = m_wpRefObject.getValidPtr();
@@ -94,7 +95,7 @@ internal class AlignmentCellProxy : IDisposable
 		if (pObject == null)
 		{
 			string text = "Cannot access disposed object of type AlignmentCell.";
-			throw new global::Autodesk.Revit.Proxy.Exceptions.InvalidObjectExceptionProxy(new global::Autodesk.Revit.Proxy.Exceptions.FunctionIdProxy("F:\\Ship_4_0\\2027_px64\\Source\\Infrastructure\\InfrastructureDBAPI\\gensrc\\APIAlignmentCellProxy.cpp", 142, "Autodesk::Revit::Proxy::DB::Infrastructure::AlignmentCellProxy::getValidObject"), text);
+			throw new InvalidObjectExceptionProxy(new FunctionIdProxy("F:\\Ship_4_0\\2027_px64\\Source\\Infrastructure\\InfrastructureDBAPI\\gensrc\\APIAlignmentCellProxy.cpp", 142, "Autodesk::Revit::Proxy::DB::Infrastructure::AlignmentCellProxy::getValidObject"), text);
 		}
 		// Keeps this proxy reachable until the pointer is taken, so its finalizer cannot release
 		// the owned object mid-call.
@@ -102,7 +103,7 @@ internal class AlignmentCellProxy : IDisposable
 		return pObject;
 	}
 
-	internal unsafe global::AlignmentCell* getNativeObjectAsAlignmentCell()
+	internal unsafe AlignmentCell* getNativeObjectAsAlignmentCell()
 	{
 		return getValidObject();
 	}

@@ -1,3 +1,4 @@
+using Autodesk.Revit.Proxy.Exceptions;
 using System;
 using System.Runtime.InteropServices;
 
@@ -5,16 +6,16 @@ namespace Autodesk.Revit.Proxy.DB.Infrastructure;
 
 internal class AlignmentServiceDataProxy : IDisposable
 {
-	protected readonly global::Autodesk.Revit.AlignmentServiceDataWeakPointer m_wpRefObject;
+	protected readonly AlignmentServiceDataWeakPointer m_wpRefObject;
 
-	protected unsafe global::AlignmentServiceData* m_pOwnedObject;
+	protected unsafe AlignmentServiceData* m_pOwnedObject;
 
 	/// <summary>
 	/// An owned object is released with the proxy; any other is only followed through the weak link.
 	/// </summary>
-	internal unsafe AlignmentServiceDataProxy(global::AlignmentServiceData* pObject, [MarshalAs(UnmanagedType.U1)] bool ownsObject)
+	internal unsafe AlignmentServiceDataProxy(AlignmentServiceData* pObject, [MarshalAs(UnmanagedType.U1)] bool ownsObject)
 	{
-		m_wpRefObject = new global::Autodesk.Revit.AlignmentServiceDataWeakPointer();
+		m_wpRefObject = new AlignmentServiceDataWeakPointer();
 		if (ownsObject)
 		{
 			m_pOwnedObject = pObject;
@@ -42,28 +43,28 @@ internal class AlignmentServiceDataProxy : IDisposable
 	/// </summary>
 	internal virtual unsafe void ReleaseUnmanagedResources([MarshalAs(UnmanagedType.U1)] bool disposing)
 	{
-		global::AlignmentServiceData* ptr;
+		AlignmentServiceData* ptr;
 		if (m_pOwnedObject != null)
 		{
 			if (disposing)
 			{
 				ptr = m_pOwnedObject;
-				global::Module1.fdb(ptr);
-				global::Module1.delete(ptr, 176uL);
+				Module1.fdb(ptr);
+				Module1.delete(ptr, 176uL);
 			}
-			else if (global::Module1.ffo() != null)
+			else if (Module1.ffo() != null)
 			{
-				global::DiscardedObjectsHospice* pHospice = global::Module1.fct(global::Module1.ffo());
-				global::AlignmentServiceData* pObject = m_pOwnedObject;
-				global::Module1.erj(pHospice, pObject);
+				DiscardedObjectsHospice* pHospice = Module1.fct(Module1.ffo());
+				AlignmentServiceData* pObject = m_pOwnedObject;
+				Module1.erj(pHospice, pObject);
 			}
-			else if (global::Module1.ffn())
+			else if (Module1.ffn())
 			{
 				ptr = m_pOwnedObject;
 				if (ptr != null)
 				{
-					global::Module1.fdb(ptr);
-					global::Module1.delete(ptr, 176uL);
+					Module1.fdb(ptr);
+					Module1.delete(ptr, 176uL);
 				}
 			}
 			m_pOwnedObject = null;
@@ -84,9 +85,9 @@ internal class AlignmentServiceDataProxy : IDisposable
 		}
 	}
 
-	protected unsafe global::AlignmentServiceData* getValidObject()
+	protected unsafe AlignmentServiceData* getValidObject()
 	{
-		global::AlignmentServiceData* pObject = m_pOwnedObject;
+		AlignmentServiceData* pObject = m_pOwnedObject;
 		// An owned object wins over the weak link; the exception is thrown only when neither gives
 		// a pointer.
 		if (pObject == null)
@@ -96,13 +97,13 @@ internal class AlignmentServiceDataProxy : IDisposable
 		if (pObject == null)
 		{
 			string text = "Cannot access disposed object of type AlignmentServiceData.";
-			throw new global::Autodesk.Revit.Proxy.Exceptions.InvalidObjectExceptionProxy(new global::Autodesk.Revit.Proxy.Exceptions.FunctionIdProxy("F:\\Ship_4_0\\2027_px64\\Source\\Infrastructure\\InfrastructureDBAPI\\gensrc\\APIAlignmentServiceDataProxy.cpp", 452, "Autodesk::Revit::Proxy::DB::Infrastructure::AlignmentServiceDataProxy::getValidObject"), text);
+			throw new InvalidObjectExceptionProxy(new FunctionIdProxy("F:\\Ship_4_0\\2027_px64\\Source\\Infrastructure\\InfrastructureDBAPI\\gensrc\\APIAlignmentServiceDataProxy.cpp", 452, "Autodesk::Revit::Proxy::DB::Infrastructure::AlignmentServiceDataProxy::getValidObject"), text);
 		}
 		GC.KeepAlive(this);
 		return pObject;
 	}
 
-	internal unsafe global::AlignmentServiceData* getNativeObjectAsAlignmentServiceData()
+	internal unsafe AlignmentServiceData* getNativeObjectAsAlignmentServiceData()
 	{
 		return getValidObject();
 	}

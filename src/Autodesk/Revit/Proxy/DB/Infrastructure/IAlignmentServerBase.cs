@@ -62,7 +62,7 @@ namespace Autodesk.Revit.Proxy.DB.Infrastructure
 	/// Every operation takes one AlignmentServiceDataProxy and returns nothing. Inputs and results
 	/// therefore travel through that same object, and the method called selects the operation.
 	/// </summary>
-	internal interface IAlignmentServerBase : IExternalServerBase, global::ProxyInterfaceBase
+	internal interface IAlignmentServerBase : IExternalServerBase, ProxyInterfaceBase
 	{
 		/// <summary>
 		/// Distance, point and station lookups share one signature and differ only in which of the
