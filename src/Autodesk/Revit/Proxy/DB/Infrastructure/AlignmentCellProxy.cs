@@ -43,28 +43,24 @@ internal class AlignmentCellProxy : IDisposable
 	/// </summary>
 	internal virtual unsafe void ReleaseUnmanagedResources([MarshalAs(UnmanagedType.U1)] bool disposing)
 	{
-		AlignmentCell* ptr;
 		if (m_pOwnedObject != null)
 		{
 			if (disposing)
 			{
-				ptr = m_pOwnedObject;
-				Module1.ffm(ptr);
-				Module1.fcs((void*)ptr);
+				Module1.ffm(m_pOwnedObject);
+				Module1.fcs(m_pOwnedObject);
 			}
 			else if (Module1.ffo() != null)
 			{
 				DiscardedObjectsHospice* pHospice = Module1.fct(Module1.ffo());
-				AlignmentCell* pObject = m_pOwnedObject;
-				Module1.ere(pHospice, pObject);
+				Module1.ere(pHospice, m_pOwnedObject);
 			}
 			else if (Module1.ffn())
 			{
-				ptr = m_pOwnedObject;
-				if (ptr != null)
+				if (m_pOwnedObject != null)
 				{
-					Module1.ffm(ptr);
-					Module1.fcs((void*)ptr);
+					Module1.ffm(m_pOwnedObject);
+					Module1.fcs(m_pOwnedObject);
 				}
 			}
 			m_pOwnedObject = null;
@@ -94,8 +90,7 @@ internal class AlignmentCellProxy : IDisposable
 		}
 		if (pObject == null)
 		{
-			string text = "Cannot access disposed object of type AlignmentCell.";
-			throw new InvalidObjectExceptionProxy(new FunctionIdProxy("F:\\Ship_4_0\\2027_px64\\Source\\Infrastructure\\InfrastructureDBAPI\\gensrc\\APIAlignmentCellProxy.cpp", 142, "Autodesk::Revit::Proxy::DB::Infrastructure::AlignmentCellProxy::getValidObject"), text);
+			throw new InvalidObjectExceptionProxy(new FunctionIdProxy("F:\\Ship_4_0\\2027_px64\\Source\\Infrastructure\\InfrastructureDBAPI\\gensrc\\APIAlignmentCellProxy.cpp", 142, "Autodesk::Revit::Proxy::DB::Infrastructure::AlignmentCellProxy::getValidObject"), "Cannot access disposed object of type AlignmentCell.");
 		}
 		// Keeps this proxy reachable until the pointer is taken, so its finalizer cannot release
 		// the owned object mid-call.

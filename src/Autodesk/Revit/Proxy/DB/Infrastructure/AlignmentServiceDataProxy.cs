@@ -43,28 +43,24 @@ internal class AlignmentServiceDataProxy : IDisposable
 	/// </summary>
 	internal virtual unsafe void ReleaseUnmanagedResources([MarshalAs(UnmanagedType.U1)] bool disposing)
 	{
-		AlignmentServiceData* ptr;
 		if (m_pOwnedObject != null)
 		{
 			if (disposing)
 			{
-				ptr = m_pOwnedObject;
-				Module1.fdb(ptr);
-				Module1.delete(ptr, 176uL);
+				Module1.fdb(m_pOwnedObject);
+				Module1.delete(m_pOwnedObject, 176uL);
 			}
 			else if (Module1.ffo() != null)
 			{
 				DiscardedObjectsHospice* pHospice = Module1.fct(Module1.ffo());
-				AlignmentServiceData* pObject = m_pOwnedObject;
-				Module1.erj(pHospice, pObject);
+				Module1.erj(pHospice, m_pOwnedObject);
 			}
 			else if (Module1.ffn())
 			{
-				ptr = m_pOwnedObject;
-				if (ptr != null)
+				if (m_pOwnedObject != null)
 				{
-					Module1.fdb(ptr);
-					Module1.delete(ptr, 176uL);
+					Module1.fdb(m_pOwnedObject);
+					Module1.delete(m_pOwnedObject, 176uL);
 				}
 			}
 			m_pOwnedObject = null;
@@ -96,8 +92,7 @@ internal class AlignmentServiceDataProxy : IDisposable
 		}
 		if (pObject == null)
 		{
-			string text = "Cannot access disposed object of type AlignmentServiceData.";
-			throw new InvalidObjectExceptionProxy(new FunctionIdProxy("F:\\Ship_4_0\\2027_px64\\Source\\Infrastructure\\InfrastructureDBAPI\\gensrc\\APIAlignmentServiceDataProxy.cpp", 452, "Autodesk::Revit::Proxy::DB::Infrastructure::AlignmentServiceDataProxy::getValidObject"), text);
+			throw new InvalidObjectExceptionProxy(new FunctionIdProxy("F:\\Ship_4_0\\2027_px64\\Source\\Infrastructure\\InfrastructureDBAPI\\gensrc\\APIAlignmentServiceDataProxy.cpp", 452, "Autodesk::Revit::Proxy::DB::Infrastructure::AlignmentServiceDataProxy::getValidObject"), "Cannot access disposed object of type AlignmentServiceData.");
 		}
 		GC.KeepAlive(this);
 		return pObject;
