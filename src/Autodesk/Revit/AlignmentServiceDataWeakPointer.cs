@@ -30,8 +30,7 @@ internal class AlignmentServiceDataWeakPointer : IDisposable
 	{
 		deleteWeakPointer();
 		AlignmentServiceDataHandle* ptr = (AlignmentServiceDataHandle*)Module1.@new(8uL);
-		bool flag = false;
-		AlignmentServiceDataHandle* ptr2;
+		bool constructed = false;
 		try
 		{
 			if (ptr != null)
@@ -46,23 +45,17 @@ internal class AlignmentServiceDataWeakPointer : IDisposable
 					pClass = null;
 				}
 				Module1.fdo((ProxyLink*)ptr, pClass);
-				ptr2 = ptr;
-				flag = true;
 			}
-			else
-			{
-				ptr2 = null;
-				flag = true;
-			}
+			constructed = true;
 		}
 		finally
 		{
-			if (!flag)
+			if (!constructed)
 			{
 				Module1.delete(ptr, 8uL);
 			}
 		}
-		m_weakPtr = ptr2;
+		m_weakPtr = ptr;
 	}
 
 	internal unsafe AlignmentServiceData* getValidPtr()
@@ -87,10 +80,9 @@ internal class AlignmentServiceDataWeakPointer : IDisposable
 	{
 		try
 		{
-			AlignmentServiceDataHandle* ptr = m_weakPtr;
-			if (ptr != null)
+			if (m_weakPtr != null)
 			{
-				Module1.etu(ptr, 1u);
+				Module1.etu(m_weakPtr, 1u);
 			}
 		}
 		finally

@@ -30,8 +30,7 @@ internal class WeakPointerHolder : IDisposable
 	{
 		deleteWeakPointer();
 		AlignmentCellHandle* ptr = (AlignmentCellHandle*)Module1.@new(8uL);
-		bool flag = false;
-		AlignmentCellHandle* ptr2;
+		bool constructed = false;
 		try
 		{
 			if (ptr != null)
@@ -46,23 +45,17 @@ internal class WeakPointerHolder : IDisposable
 					pClass = null;
 				}
 				Module1.fdo((ProxyLink*)ptr, pClass);
-				ptr2 = ptr;
-				flag = true;
 			}
-			else
-			{
-				ptr2 = null;
-				flag = true;
-			}
+			constructed = true;
 		}
 		finally
 		{
-			if (!flag)
+			if (!constructed)
 			{
 				Module1.delete(ptr, 8uL);
 			}
 		}
-		m_weakPtr = ptr2;
+		m_weakPtr = ptr;
 	}
 
 	internal unsafe AlignmentCell* getValidPtr()
@@ -90,10 +83,9 @@ internal class WeakPointerHolder : IDisposable
 	{
 		try
 		{
-			AlignmentCellHandle* ptr = m_weakPtr;
-			if (ptr != null)
+			if (m_weakPtr != null)
 			{
-				Module1.etv(ptr, 1u);
+				Module1.etv(m_weakPtr, 1u);
 			}
 		}
 		finally
